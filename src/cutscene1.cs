@@ -11,7 +11,7 @@ public class cutscene1 : MonoBehaviour {
 	/// Not called in this class; it is reached by name, so renaming it breaks that link.
 	/// </summary>
 	void pos1(){
-		camera1.GetComponent<camerafollowcut>().enabled = false;
+		camera1.GetComponent<justcamerafollow>().enabled = false;
 		man.SetActive(true);
 	}
 	void pos2(){

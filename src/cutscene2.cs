@@ -15,7 +15,7 @@ public class cutscene2 : MonoBehaviour
 		/// </summary>
 		void pos1 ()
 		{
-				camera1.GetComponent<camerafollowcut> ().enabled = false;
+				camera1.GetComponent<justcamerafollow> ().enabled = false;
 				man.SetActive (true);
 		}
 

@@ -7,12 +7,12 @@ public class switchVehcle : MonoBehaviour {
 	public GameObject aidButton;
 	public GameObject camerafollowpoint;
 	public GameObject nextcar;
-	private camerafollow backScript;
+	private justcamerafollow backScript;
 	
 	// Use this for initialization
 	void Start () {
 		
-		backScript = GameObject.Find("Main Camera").GetComponent<camerafollow>();
+		backScript = GameObject.Find("Main Camera").GetComponent<justcamerafollow>();
 	}
 	
 	public void switchPos()
