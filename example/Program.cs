@@ -57,9 +57,13 @@ public static class Program
 			case "set":
 				Component part = Part(Find(w[1]), w[2]);
 				FieldInfo field = part.GetType().GetField(w[3]);
-				if (field == null)
-					throw new ArgumentException(w[2] + " has no public field " + w[3]);
-				field.SetValue(part, Value(field.FieldType, w[4]));
+				PropertyInfo property = part.GetType().GetProperty(w[3]);
+				if (field != null)
+					field.SetValue(part, Value(field.FieldType, w[4]));
+				else if (property != null && property.GetSetMethod() != null)
+					property.SetValue(part, Value(property.PropertyType, w[4]));
+				else
+					throw new ArgumentException(w[2] + " has no public field or property " + w[3]);
 				break;
 			case "off":
 				Find(w[1]).SetActive(false);

@@ -56,8 +56,7 @@ namespace UnityEngine
 					continue;
 				Component clone = c.Clone();
 				clone.gameObject = copy;
-				MonoBehaviour script = clone as MonoBehaviour;
-				if (script != null)
+				if (clone is MonoBehaviour script)
 					script.awoken = script.started = false;
 				copy.components.Add(clone);
 			}
@@ -195,8 +194,7 @@ namespace UnityEngine
 				return;
 			foreach (Component c in components.ToArray())
 			{
-				MonoBehaviour script = c as MonoBehaviour;
-				if (script != null && !script.awoken)
+				if (c is MonoBehaviour script && !script.awoken)
 				{
 					script.awoken = true;
 					Scene.Call(script, "Awake", null);

@@ -92,8 +92,7 @@ namespace UnityEngine
 			if (!obj)
 				return;
 			obj.destroyed = true;
-			GameObject o = obj as GameObject;
-			if (o != null)
+			if (obj is GameObject o)
 			{
 				objects.Remove(o);
 				foreach (Component c in o.components)
