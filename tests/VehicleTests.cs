@@ -159,17 +159,17 @@ frames 1");
 		Run(Heli + "\ntouch 1000\nframes 1");
 		Assert.Equal(40f, Get<heliMinigun>("heli30").yaw);
 		Run("send pilot flyforwad\nsend heli30 pdown\nframes 20");
-		Assert.True(Get<Animator>("body").GetBool("Forward"));
+		Assert.True(Get<Animator>("body").bools["Forward"]);
 		Assert.Equal(0, Count("round(Clone)"));
 		Run("send pilot ready2shoot\nsend pilot flystill\nsend heli30 pdown\nframes 1");
-		Assert.True(Get<Animator>("body").GetBool("Still"));
+		Assert.True(Get<Animator>("body").bools["Still"]);
 
 		for (int i = 0; i < 19; i++)
 			Run("trigger heli30 \"bullet(Clone)\"");
 		Assert.DoesNotContain("sound crash", Run("frames 1"));
 		string printed = Run("trigger heli30 \"bullet(Clone)\"\nframes 1\nframes 20");
 		Assert.Contains("sound crash", printed);
-		Assert.True(Get<Animator>("body").GetBool("Crash"));
+		Assert.True(Get<Animator>("body").bools["Crash"]);
 		Assert.True(Find("wreck").activeSelf);
 		Assert.False(Get<Animator>("pilot").enabled);
 		Assert.Equal(2.2f, Find("pilot").transform.position.y);

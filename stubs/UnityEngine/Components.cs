@@ -40,12 +40,6 @@ namespace UnityEngine
 			bools[name] = value;
 		}
 
-		public bool GetBool(string name)
-		{
-			bool value;
-			return bools.TryGetValue(name, out value) && value;
-		}
-
 		internal override Component Clone()
 		{
 			Animator copy = (Animator)base.Clone();
