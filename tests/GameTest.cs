@@ -44,6 +44,11 @@ public abstract class GameTest : IDisposable
 		return Find(name).GetComponent<T>();
 	}
 
+	protected static logic1 Logic
+	{
+		get { return Get<logic1>("Main Camera"); }
+	}
+
 	protected static int Count(string name)
 	{
 		return Scene.objects.FindAll(o => o.name == name).Count;

@@ -15,11 +15,6 @@ pref score2beat 200
 pref levelplay 2
 frames 1";
 
-	logic1 Logic
-	{
-		get { return Get<logic1>("Main Camera"); }
-	}
-
 	[Fact]
 	public void WonLevelSavesStarsAndTheLevelSelectShowsThem()
 	{

@@ -8,11 +8,6 @@ object ""bullet(Clone)""
 object ""shell(Clone)""
 prefab exp";
 
-	logic1 Logic
-	{
-		get { return Get<logic1>("Main Camera"); }
-	}
-
 	[Fact]
 	public void ShotPropsScoreExplodeDropAndOpen()
 	{

@@ -41,11 +41,6 @@ pref riflemin -10.0";
 		get { return Get<gunScript1>("muzzle"); }
 	}
 
-	logic1 Logic
-	{
-		get { return Get<logic1>("Main Camera"); }
-	}
-
 	[Fact]
 	public void FireSpendsAShotSpawnsAndHidesTheIconAndATouchAims()
 	{

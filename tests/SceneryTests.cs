@@ -70,9 +70,9 @@ send b pos1");
 		Assert.True(Find("aidbutton").activeSelf);
 		Assert.True(Get<Animator>("nextcar").enabled);
 		Assert.Same(Find("point"), Get<justcamerafollow>("Main Camera").gun);
-		Assert.False(Get<logic1>("Main Camera").failed);
+		Assert.False(Logic.failed);
 		Run("send end endGame");
-		Assert.True(Get<logic1>("Main Camera").failed);
+		Assert.True(Logic.failed);
 	}
 
 	[Fact]

@@ -8,11 +8,6 @@ prefab blood
 object ""bullet(Clone)""
 frames 1";
 
-	logic1 Logic
-	{
-		get { return Get<logic1>("Main Camera"); }
-	}
-
 	static string Soldier(string name, string script, string tank)
 	{
 		return "object " + name + " " + script + " Animation\nset " + name + " " + script + " blood blood\nset " + name + " " + script + " manHit ouch\nset " + name + " " + script + " splash splash\n" + (tank == null ? "" : "object " + tank + " Animator\nset " + name + " " + script + " tank " + tank + "\n");

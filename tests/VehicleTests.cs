@@ -54,11 +54,6 @@ set pilot helicopterAnimControl crashsound crash
 object ""bullet(Clone)""
 frames 1";
 
-	logic1 Logic
-	{
-		get { return Get<logic1>("Main Camera"); }
-	}
-
 	[Fact]
 	public void TankTurretAimsAndFiresARifleShot()
 	{
@@ -133,7 +128,7 @@ frames 1");
 		string printed = Run("trigger berral \"shell(Clone)\"\ncollide target \"shell(Clone)\"\ncollide target \"shell(Clone)\"\nframes 1");
 		Assert.Contains("sound boom", printed);
 		Assert.Equal(1, Count("shell(Clone)"));
-		Assert.Equal(800, Get<logic1>("Main Camera").score);
+		Assert.Equal(800, Logic.score);
 		Assert.False(Get<Animator>("canon").enabled);
 		Assert.True(Find("burn").activeSelf);
 		Assert.True(Get<Animator>("next").enabled);
