@@ -26,12 +26,14 @@ public static class Program
 	/// <summary>Carries out one command; a mistake in it is printed as one line.</summary>
 	public static void Execute(string line)
 	{
-		string[] w = Regex.Matches(line, "\"([^\"]*)\"|\\S+").Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Value).ToArray();
+		MatchCollection words = Regex.Matches(line, "\"([^\"]*)\"|\\S+");
+		string[] w = words.Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Value).ToArray();
+		bool[] quoted = words.Select(m => m.Groups[1].Success).ToArray();
 		if (w.Length == 0 || line.TrimStart().StartsWith("#"))
 			return;
 		try
 		{
-			Run(w);
+			Run(w, quoted);
 		}
 		catch (IndexOutOfRangeException)
 		{
@@ -43,7 +45,7 @@ public static class Program
 		}
 	}
 
-	static void Run(string[] w)
+	static void Run(string[] w, bool[] quoted)
 	{
 		switch (w[0])
 		{
@@ -77,7 +79,9 @@ public static class Program
 			case "pref":
 				int whole;
 				float real;
-				if (int.TryParse(w[2], NumberStyles.Integer, C, out whole))
+				if (quoted[2])
+					PlayerPrefs.SetString(w[1], w[2]);
+				else if (int.TryParse(w[2], NumberStyles.Integer, C, out whole))
 					PlayerPrefs.SetInt(w[1], whole);
 				else if (float.TryParse(w[2], NumberStyles.Float, C, out real))
 					PlayerPrefs.SetFloat(w[1], real);

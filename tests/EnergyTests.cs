@@ -34,8 +34,7 @@ set bar energy energy6 e6";
 	[Fact]
 	public void RefillClampAndNoEnergy()
 	{
-		PlayerPrefs.SetString("time1", DateTime.Now.AddMinutes(-25).ToBinary().ToString());
-		Run("pref firsttime 1\npref energy 2\n" + Bar + "\nframes 1");
+		Run("pref firsttime 1\npref energy 2\npref time1 \"" + DateTime.Now.AddMinutes(-25).ToBinary() + "\"\n" + Bar + "\nframes 1");
 		Assert.Equal(4, PlayerPrefs.GetInt("energy"));
 		Assert.Equal(2, PlayerPrefs.GetInt("timecount"));
 		Assert.True(Find("e4").activeSelf);
