@@ -9,7 +9,7 @@ using UnityEngine.Advertisements;
 /// </summary>
 public class area1 : MonoBehaviour {
 
-	public string UnityAppID;
+	public string UnityAppID = "YOUR_UNITY_ADS_GAME_ID";
 
 	void Start () 
 	{
@@ -22,8 +22,6 @@ public class area1 : MonoBehaviour {
 		if (Advertisement.isSupported) 
 		{
 			Advertisement.allowPrecache = true;
-			// This replaces any ID set in the Inspector for this field.
-			UnityAppID = "YOUR_UNITY_ADS_GAME_ID";
 			Advertisement.Initialize(UnityAppID, false);
 		}
 	}
@@ -322,8 +320,8 @@ public class area1 : MonoBehaviour {
 	int whatReward=1;
 
 	/// <summary>
-	/// Only Finished and Failed are handled. On any other result nothing is granted and no scene
-	/// loads, and the offer canvases stay hidden because yes() has already turned them off.
+	/// Finished grants the reward; Skipped and Failed grant nothing. Each loads the level, since yes()
+	/// has already turned the offer canvases off.
 	/// </summary>
 	private void AdCallbackhandler(ShowResult result) {
 		switch (result) {
@@ -350,6 +348,7 @@ public class area1 : MonoBehaviour {
 			// loads "pre1".
 			Application.LoadLevel ("pre"+PlayerPrefs.GetInt ("levelplay", 1).ToString ());
 			break;
+		case ShowResult.Skipped:
 		case ShowResult.Failed:
 			PlayerPrefs.SetInt ("changemusic", 0);
 

@@ -7,7 +7,7 @@ using UnityEngine.Advertisements;
 /// for the scenes that load next, and may offer a rewarded video before the level starts.
 /// </summary>
 public class area2 : MonoBehaviour {
-public string UnityAppID;
+public string UnityAppID = "YOUR_UNITY_ADS_GAME_ID";
 /// <summary>
 /// While true, Update counts down and then hides lasttxt.
 /// </summary>
@@ -48,8 +48,6 @@ levelsStars();
 
   if (Advertisement.isSupported) {
             Advertisement.allowPrecache = true;
-            // This replaces any ID set in the inspector, so the inspector value is never used.
-            UnityAppID = "YOUR_UNITY_ADS_GAME_ID";
             Advertisement.Initialize(UnityAppID, false);
         }
 }

@@ -5,7 +5,7 @@ using UnityEngine.Cloud.Analytics;
 using System.Collections.Generic;
 
 public class area3 : MonoBehaviour {
-	public string UnityAppID;
+	public string UnityAppID = "YOUR_UNITY_ADS_GAME_ID";
 	bool readytimer = false;
 	public GameObject lasttxt;
 	public AudioClip click;
@@ -80,10 +80,9 @@ public class area3 : MonoBehaviour {
 		levelsStars();
 		// Initialize the Ads service:
 		if(Advertisement.isSupported){
-			// The game ID is replaced here at start, so any value set in the inspector is not
-			// used. Ads start in non-test mode, because the second argument is false.
+			// The game ID is the one set in the inspector. Ads start in non-test mode, because
+			// the second argument is false.
 			Advertisement.allowPrecache = true;
-			UnityAppID = "YOUR_UNITY_ADS_GAME_ID";
 			Advertisement.Initialize(UnityAppID,false);
 		}
 	}
@@ -281,8 +280,8 @@ public class area3 : MonoBehaviour {
 	
 	// Implement a function for acting on the value returned from the Show method:
 	void AdCallbackhandler (ShowResult result) {
-		// Only Finished and Failed are handled here; both load the preview scene "pre" plus the
-		// stored level number, so "levelplay" 26 loads "pre26".
+		// Finished, Skipped and Failed all load the preview scene "pre" plus the stored level
+		// number, so "levelplay" 26 loads "pre26".
 		switch(result){
 		case ShowResult.Finished:
 			//if it was a bullet choice he gets 2 more bullets
@@ -303,8 +302,9 @@ public class area3 : MonoBehaviour {
 			Application.LoadLevel("pre" +PlayerPrefs.GetInt("levelplay",1).ToString());
 			PlayerPrefs.SetInt("changemusic",0);
 			break;
+		case ShowResult.Skipped:
 		case ShowResult.Failed:
-			// A failed ad still starts the level, but grants no reward.
+			// A skipped or failed ad still starts the level, but grants no reward.
 			Application.LoadLevel("pre" +PlayerPrefs.GetInt("levelplay",1).ToString());
 			PlayerPrefs.SetInt("changemusic",0);
 			break;

@@ -118,18 +118,18 @@ public class energy : MonoBehaviour {
 			nowDate = System.DateTime.Now;
 			for(var x = 1; x <7; x++) {
 			dif = oldDate.Subtract(nowDate);
-			// Minute stamps by calendar fields: a month counts as 43829 minutes. Example: March 5
-			// 10:20 gives 3*43829+5*1440+600+20 = 139307.
+			// Minute stamps by calendar fields: the months before count by their real days. Example:
+			// March 5 10:20 of a common year gives 59*1440+5*1440+600+20 = 92780.
 			days = oldDate.Day*1440;
 			hours = oldDate.Hour*60;
 			min = oldDate.Minute;
-			month = oldDate.Month*43829;
+			month = (oldDate.DayOfYear-oldDate.Day)*1440;
 			total = days+hours+min+month;
 			
 			days1 = nowDate.Day*1440;
 			hours1 = nowDate.Hour*60;
 			min1 = nowDate.Minute;
-			month1 = nowDate.Month*43829;
+			month1 = (nowDate.DayOfYear-nowDate.Day)*1440;
 			total1 = days1+hours1+min1+month1;
 			
 			// Each unit already granted moves "now" back 10 minutes, so the next unit needs

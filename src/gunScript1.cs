@@ -137,9 +137,8 @@ public class gunScript1 : MonoBehaviour {
 		foreach (Touch touch in Input.touches)
 	        if (touch.phase == TouchPhase.Moved) {
 				if(LogicScript.paused == false && LogicScript.failed == false) {
-				// Dragging up lowers the angle; the first touch's delta is used even though the
-				// loop runs once per moving touch.
-				yaw -= Input.GetTouch(0).deltaPosition.y * movespeed  * Time.deltaTime;
+				// Dragging up lowers the angle; each moving touch adds its own delta.
+				yaw -= touch.deltaPosition.y * movespeed  * Time.deltaTime;
 				// Stored angle limits default to 0, which would lock aim at 0 when neither is set.
 				if (yaw >  PlayerPrefs.GetFloat("riflemax",0)) {
 					yaw = PlayerPrefs.GetFloat("riflemax",0);

@@ -80,9 +80,8 @@ public class heliMinigun : MonoBehaviour {
 		{
 			if(touch.phase == TouchPhase.Moved && !LogicScript.paused && !LogicScript.failed)
 			{
-				// Every moving touch applies the first touch's delta, so two moving fingers apply
-				// it twice in one frame.
-				yaw += Input.GetTouch(0).deltaPosition.y * movespeed * Time.deltaTime;
+				// Each moving touch adds its own delta.
+				yaw += touch.deltaPosition.y * movespeed * Time.deltaTime;
 		
 				// Pitch stays within -40 to 40 degrees; with speed 10, a 20 pixel drag at 0.05 s
 				// per frame adds 10 degrees.

@@ -52,7 +52,7 @@ public class tankcontrol : MonoBehaviour {
 				GetComponent<AudioSource>().enabled = true;
 				// Subtracted here and added in heliMinigun, so drags in the same direction turn
 				// the two guns opposite ways.
-				yaw -= Input.GetTouch(0).deltaPosition.y * movespeed * Time.deltaTime;
+				yaw -= touch.deltaPosition.y * movespeed * Time.deltaTime;
 		
 				// Elevation stays between -7.5 and 32 degrees on the Z axis.
 				if(yaw > 32)

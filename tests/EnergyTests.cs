@@ -50,6 +50,17 @@ set bar energy energy6 e6";
 		Run("pref energy -3\nframes 1");
 		Assert.Equal(0, PlayerPrefs.GetInt("energy"));
 
+		// Counted from this year's January 1, across each month's real days: one unit is due
+		// (in a year's first ten minutes no start ten minutes back lies in the same year).
+		DateTime now = DateTime.Now, start = new DateTime(now.Year, 1, 1, 0, now.Minute % 10, 0);
+		int minutes = (int)(now - start).TotalMinutes;
+		if (minutes >= 10)
+		{
+			Run("pref energy 3\npref timecount " + (minutes / 10 - 1) + "\npref time1 \"" + start.ToBinary() + "\"\nframes 1");
+			Assert.Equal(4, PlayerPrefs.GetInt("energy"));
+			Assert.Equal(minutes / 10, PlayerPrefs.GetInt("timecount"));
+		}
+
 		Scene.Reset();
 		Run("pref noenergy 1\n" + Bar + "\nframes 1");
 		Assert.False(Find("control").activeSelf);

@@ -104,12 +104,13 @@ send screen level5");
 	[Fact]
 	public void AdEndingsRewardsAndRefusal()
 	{
-		Run(Screen1 + @"
+		Assert.Contains("ads start ID-area1", Run(Screen1 + @"
+set screen area1 UnityAppID ID-area1
 pref levelunlock 12
 pref energy 6
 frames 1
 send screen level4
-ad Failed");
+ad Failed"));
 		string printed = Run("send screen yes");
 		Assert.Contains("scene pre4", printed);
 		Assert.Equal(0, PlayerPrefs.GetInt("aid"));
@@ -129,20 +130,33 @@ ad Failed");
 		Assert.Equal(4, PlayerPrefs.GetInt("bulletnum"));
 
 		Run("ad Skipped\nsend screen level5");
-		Assert.DoesNotContain("scene", Run("send screen yes"));
+		Assert.Contains("scene pre5", Run("send screen yes"));
+		Assert.Equal(3, PlayerPrefs.GetInt("bulletnum"));
 
 		Scene.Reset();
-		Run(@"object screen area2
-object can
-set screen area2 click click
-set screen area2 maincan can
-set screen area2 bulletcan can
-set screen area2 aidcan can
-frames 1
-pref levelunlock 15
-send screen level15
-ad Skipped");
+		Assert.Contains("ads start ID-area2", Run(SkippedOffer("area2", "level15")));
 		Assert.Contains("scene pre15", Run("send screen yes"));
 		Assert.Equal(5, PlayerPrefs.GetInt("bulletnum"));
+
+		Scene.Reset();
+		Assert.Contains("ads start ID-area3", Run(SkippedOffer("area3", "level26")));
+		Assert.Contains("scene pre26", Run("send screen yes"));
+		Assert.Equal(3, PlayerPrefs.GetInt("bulletnum"));
+	}
+
+	static string SkippedOffer(string area, string level)
+	{
+		return @"object screen AREA
+object can
+set screen AREA click click
+set screen AREA maincan can
+set screen AREA bulletcan can
+set screen AREA aidcan can
+set screen AREA UnityAppID ID-AREA
+frames 1
+pref levelunlock 30
+pref energy 6
+send screen LEVEL
+ad Skipped".Replace("AREA", area).Replace("LEVEL", level);
 	}
 }

@@ -55,7 +55,7 @@ pref riflemin -10.0";
 		Assert.Equal(1, Count("flash(Clone)"));
 		Assert.False(Find("ammo2").activeSelf);
 		Assert.True(Find("ammo1").activeSelf);
-		Run("touch 30\nframes 1");
+		Run("touch 0\ntouch 30\nframes 1");
 		Assert.Equal(-6f, Find("gun").transform.eulerAngles.z, 3);
 	}
 

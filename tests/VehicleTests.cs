@@ -57,7 +57,7 @@ frames 1";
 	[Fact]
 	public void TankTurretAimsAndFiresARifleShot()
 	{
-		Run(Tank + "\ntouch -100\nframes 1");
+		Run(Tank + "\ntouch -100\ntouch 0\nframes 1");
 		Assert.Equal(14f, Find("turret").transform.eulerAngles.z, 3);
 		Assert.True(Get<AudioSource>("controller").enabled);
 		Assert.False(Find("aid").activeSelf);
@@ -137,7 +137,7 @@ frames 1");
 	[Fact]
 	public void MinigunFiresWhileHeldAndAims()
 	{
-		Run(Heli + "\nsend heli30 pdown\nframes 12\ntouch 100\nframes 1");
+		Run(Heli + "\nsend heli30 pdown\nframes 12\ntouch 0\ntouch 100\nframes 1");
 		Assert.True(Find("flash").activeSelf);
 		Assert.True(Get<AudioSource>("barrel").enabled);
 		Assert.Equal(2, Count("round(Clone)"));

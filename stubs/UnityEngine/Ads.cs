@@ -35,6 +35,7 @@ namespace UnityEngine.Advertisements
 
 		public static void Initialize(string appId, bool testMode)
 		{
+			Debug.Log("ads start " + appId);
 			initialized = true;
 		}
 
