@@ -29,9 +29,7 @@ public class tankcontrol : MonoBehaviour {
 	
 	public void Fire()
 	{
-		// The single & still checks both sides; all four conditions must hold and at least one
-		// shot must remain.
-		if(!LogicScript.failed && !dead & !moving && GunScript.CurrentShots > 0 )
+		if(!LogicScript.failed && !dead && !moving && GunScript.CurrentShots > 0 )
 		{
 			GunScript.shootTaken++;
 			GunScript.CurrentShots--;
