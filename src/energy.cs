@@ -113,8 +113,7 @@ public class energy : MonoBehaviour {
 		// Refill runs only below full, when energy is enabled, and when a start time was stored as
 		// a DateTime binary string.
 		if(PlayerPrefs.GetInt("energy",0) < 6 && PlayerPrefs.GetInt("noenergy",0) == 0 && PlayerPrefs.GetString("time1","null").CompareTo("null") != 0) {
-			long temp = Convert.ToInt64(PlayerPrefs.GetString("time1","null"));
-			oldDate = DateTime.FromBinary(temp);
+			oldDate = DateTime.FromBinary(Convert.ToInt64(PlayerPrefs.GetString("time1","null")));
 			nowDate = System.DateTime.Now;
 			for(var x = 1; x <7; x++) {
 			dif = oldDate.Subtract(nowDate);
