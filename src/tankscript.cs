@@ -7,7 +7,6 @@ public class tankscript : MonoBehaviour {
 	public GameObject berral;
 	public AudioClip fire;
 
-	private UnityEngine.Object muzzlepre;
 	// Use this for initialization
 	void Start () {
 	
@@ -21,8 +20,7 @@ public class tankscript : MonoBehaviour {
 	{
 		AudioSource.PlayClipAtPoint(fire, transform.position);
 		Instantiate(shell,berral.transform.position,berral.transform.rotation);
-		muzzlepre = Instantiate(muzzleflash,berral.transform.position,Quaternion.identity);
-		Destroy (muzzlepre,.5f);
+		Destroy (Instantiate(muzzleflash,berral.transform.position,Quaternion.identity),.5f);
 	}
 	void Update () {
 		// The "a" key repeats Fire inline, so edits to Fire must be mirrored here.
@@ -30,8 +28,7 @@ public class tankscript : MonoBehaviour {
 		{
 			AudioSource.PlayClipAtPoint(fire, transform.position);
 			Instantiate(shell,berral.transform.position,berral.transform.rotation);
-			muzzlepre = Instantiate(muzzleflash,berral.transform.position,Quaternion.identity);
-			Destroy (muzzlepre,.5f);
+			Destroy (Instantiate(muzzleflash,berral.transform.position,Quaternion.identity),.5f);
 		}
 	}
 }
