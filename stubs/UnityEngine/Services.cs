@@ -41,11 +41,6 @@ namespace UnityEngine
 			get { return given.ToArray(); }
 		}
 
-		public static Touch GetTouch(int index)
-		{
-			return given[index];
-		}
-
 		public static bool GetKeyDown(string name)
 		{
 			return keys.Contains(name);
